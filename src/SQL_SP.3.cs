@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace dbUpdatePatch
 {
-    class sql_SP
+    partial class sql_SP
     {
         public static string fxsp_Delg_Profile_Cfg_cr()
         {

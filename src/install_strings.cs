@@ -6,7 +6,7 @@ namespace dbUpdatePatch
     /// Each method returns the full CREATE PROCEDURE text. Running it again against a database that
     /// already has the procedure fails, because the text has no drop or existence check.
     /// </summary>
-    internal class sql_SP
+    internal partial class sql_SP
      {   
         public static string fxsp_Msg_OB_Templ_Compt_cr()
         {

@@ -1,6 +1,6 @@
 namespace dbUpdatePatch
 {
-    class sql_FN
+    partial class sql_FN
     {
         /// <summary>
         /// Returns the script for the hourly dispersal function as text. Nothing is run against the

@@ -1,6 +1,6 @@
 namespace dbUpdatePatch
 {
-    class sql_FN
+    partial class sql_FN
     {
 
         public static string fxfn_XmitTimeDisperse24hr_get()

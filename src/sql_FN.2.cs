@@ -5,7 +5,7 @@ namespace dbUpdatePatch
     /// fails if the function already exists, so any existing function has to be dropped before its
     /// script runs.
     /// </summary>
-    class sql_FN
+    partial class sql_FN
     {
         /// <summary>
         /// Returns the script for the inbound routing rules. Only active rules are listed, and the

@@ -1,6 +1,6 @@
 namespace dbUpdatePatch
 {
-    class sql_FN
+    partial class sql_FN
     {
         public static string fxfn_XmitScheduleDate_get_byXsact() { 
             // Returns the schedule date of the newest transmit attempt for the transaction. Each

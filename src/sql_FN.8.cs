@@ -7,7 +7,7 @@ namespace dbUpdatePatch
     /// its own batch where the function does not already exist. The SQL sits in verbatim strings,
     /// so any double quote added to it must be doubled.
     /// </summary>
-    class sql_FN
+    partial class sql_FN
     {
         /// <summary>
         /// Joins a message's barcodes in xMsgBarCodeID order with ', ' between them. The function

@@ -6,7 +6,7 @@ namespace dbUpdatePatch
     /// Each method returns the complete CREATE FUNCTION batch for one function. The text must run
     /// as its own batch because CREATE FUNCTION cannot share one.
     /// </summary>
-    class sql_FN
+    partial class sql_FN
     {
 		/// <summary>
 		/// Returns NULL when no label exists for the value.

@@ -8,7 +8,7 @@ namespace dbUpdatePatch
     /// index 1 holds that step's statements. The check queries read WITH (NOLOCK), so they can also
     /// see rows that another session has not yet committed.
     /// </summary>
-    internal class sql_NI
+    internal partial class sql_NI
     {
         /// <summary>
         /// Instal: 4.18

@@ -7,7 +7,7 @@ namespace dbUpdatePatch
     /// is a check query and index 1 is the insert that adds the missing rows. Keep that order,
     /// because the pair is read by position.
     /// </summary>
-    class sql_NI
+    partial class sql_NI
     {
         #region "ni_Ist 442 - 453"
         /*

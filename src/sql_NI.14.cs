@@ -7,7 +7,7 @@ namespace dbUpdatePatch
     /// record is added only when the lookup finds it missing. Swapping the elements would run the
     /// insert as the check.
     /// </summary>
-    class sql_NI
+    partial class sql_NI
     {
         /// <summary>
         /// Seeds the display-name mapping for the LN.LDAP provider. The SELECT and the INSERT must

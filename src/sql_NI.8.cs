@@ -8,7 +8,7 @@ namespace dbUpdatePatch
     /// dbo.fxtb_Agents_Results. The class has no state, and its only member is a static method that
     /// returns fixed text.
     /// </summary>
-    class sql_NI
+    partial class sql_NI
     {
         /// <summary>
         /// Returns a two-element array, and callers rely on the order of its elements. Element 0 is

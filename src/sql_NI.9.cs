@@ -2,9 +2,6 @@ using System;
 using System.Linq;
 using System.Data.SqlClient;
 using System.IO;
-using dbUpdatePatch.Encryptors;
-using teldeZaAPI;
-using Ini;
 
 namespace dbUpdatePatch {
     partial class sql_NI {

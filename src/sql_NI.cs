@@ -8,7 +8,7 @@ namespace dbUpdatePatch
     /// insert writes. The selects read WITH (NOLOCK), so they can see rows from transactions that
     /// are not yet committed.
     /// </summary>
-    class sql_NI
+    partial class sql_NI
     {
         /// <summary>
         /// The interval type text is the key that the check matches on. The label and the

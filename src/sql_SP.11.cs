@@ -6,7 +6,7 @@ namespace dbUpdatePatch
     /// procedure body cannot be read back from the server afterwards. This string is the only
     /// readable copy.
     /// </summary>
-    class sql_SP
+    partial class sql_SP
     {
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace dbUpdatePatch
     /// executes the script against the target database. Every procedure is created WITH ENCRYPTION,
     /// so its body cannot be read back from the server.
     /// </summary>
-    class sql_SP
+    partial class sql_SP
     {
         /// <summary>
         /// Records the outcome of one outbound fax attempt and decides between retry, completion

@@ -5,7 +5,7 @@ namespace dbUpdatePatch
     /// <summary>
     /// Holds the text of stored procedure scripts that the update tool runs against the database.
     /// </summary>
-    class sql_SP
+    partial class sql_SP
     {
         /// <summary>
         /// Returns the CREATE PROCEDURE script as text only; nothing runs against the database

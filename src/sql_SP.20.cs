@@ -7,7 +7,7 @@ namespace dbUpdatePatch
     /// Holds T-SQL scripts the update tool runs as text; each method returns one CREATE statement,
     /// so changes here only take effect when the tool runs the script again against the database.
     /// </summary>
-    class sql_SP
+    partial class sql_SP
     {
         #region Stored procedures
         public static string fxsp_Grid_Srch_UserMsg_get() { return @"CREATE PROCEDURE [dbo].[fxsp_Grid_Srch_UserMsg_get] 

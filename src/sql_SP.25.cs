@@ -10,7 +10,7 @@ namespace dbUpdatePatch
     /// verbatim, so anything inside the verbatim string is executed by SQL Server, not by C#. A
     /// double quote inside the script must be written as two.
     /// </summary>
-    class sql_SP
+    partial class sql_SP
     {
         public static String fxsp_Schedule_Action()
             { return @"CREATE PROCEDURE [dbo].[fxsp_Schedule_Action] 

@@ -8,7 +8,7 @@ namespace dbUpdatePatch
     /// plain CREATE, it fails if a procedure with that name already exists. WITH ENCRYPTION keeps
     /// the stored definition from being read back from the server.
     /// </summary>
-    class sql_SP
+    partial class sql_SP
     {
         /// <summary>
         /// Returns the script for the procedure that moves due scheduled transmissions from the

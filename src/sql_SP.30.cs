@@ -4,7 +4,7 @@ namespace dbUpdatePatch
     /// Each method returns the CREATE PROCEDURE text for one stored procedure. The text uses WITH
     /// ENCRYPTION, and all timestamps are written with GETUTCDATE.
     /// </summary>
-    class sql_SP
+    partial class sql_SP
     {
 
         /// <summary>

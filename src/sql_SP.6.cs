@@ -7,7 +7,7 @@ namespace dbUpdatePatch
     /// a procedure with that name already exists. WITH ENCRYPTION in every script hides the stored
     /// definition on the server, so this file is the readable copy of the logic.
     /// </summary>
-    class sql_SP
+    partial class sql_SP
     {
 
         public static string fxsp_ApprovalReqList_rpl()

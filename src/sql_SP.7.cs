@@ -6,7 +6,7 @@ namespace dbUpdatePatch
     /// Holds the T-SQL text of the stored procedures the upgrade tool installs. Each method returns
     /// one complete CREATE PROCEDURE script with CRLF line endings.
     /// </summary>
-    class sql_SP
+    partial class sql_SP
     {
         #region fxsp_Msg_OB_Transmit_cr
         /// <summary>

@@ -1,6 +1,6 @@
 namespace dbUpdatePatch
 {
-    class sql_SP
+    partial class sql_SP
     {
 
         /// <summary>

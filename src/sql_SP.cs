@@ -8,7 +8,7 @@ namespace dbUpdatePatch
     /// not replace an existing one. All procedures are created WITH ENCRYPTION, so their text
     /// cannot be read back from the server.
     /// </summary>
-    class sql_SP
+    partial class sql_SP
     {
         public static string fxsp_Agent_cr()
         {

@@ -8,7 +8,7 @@ namespace dbUpdatePatch
     /// string has to be sent as its own batch after any existing view of that name has been
     /// dropped.
     /// </summary>
-    class sql_VW
+    partial class sql_VW
     {
         /// <summary>
         /// Returns the per-owner message summary view, which adds owner, notification and

@@ -5,7 +5,7 @@ namespace dbUpdatePatch
 	/// WITH ENCRYPTION hides the stored definition on the server, so these strings are the readable
 	/// source of the functions.
 	/// </summary>
-	internal class sql_FN
+	internal partial class sql_FN
 	{
 		public static string fxfn_XmitPr_get() { return "CREATE FUNCTION [dbo].[fxfn_XmitPr_get] \r\n( \r\n\t@xMsgTransmitID bigint \r\n\t,@xBaseAddrTypeID int   \r\n) \r\nRETURNS\r\n@xResultTB TABLE \r\n( \r\n\txMsgTransmitID bigint \r\n\t,xMsgTransactID bigint\r\n\t,xCrDate datetime\r\n\t,xScheduleDate datetime\r\n\t,xAttemptMaxNo int\r\n\t,xAttemptNo int\r\n\t,xPageCountInit int\r\n\t,xStartPageNo int\r\n\t,xPageCountSent int\r\n\t,xTransmitStatus int\r\n\t,xTransmitStatusDef nvarchar(50)\r\n\t,xCompleteDate datetime\r\n\t,xPortNo int\r\n\t,xBoardID nvarchar(125)\r\n\t,xServerIP nvarchar(25)\r\n\t,xAgentID int\r\n\t,xFaxProtocol nvarchar(20)\r\n\t,xTransmitSpeed int\r\n\t,xCallDuration int\r\n\t,xTransmitDuration int\r\n\t,xFaxResolution nvarchar(25)\r\n\t,xCalledNumber nvarchar(225)\r\n\t,xCallingNumber nvarchar(225)\r\n\t,xRemoteCSID nvarchar(100)\r\n\t,xRoutingInfo nvarchar(100)\r\n\t,xCompressionMode nvarchar(256)\r\n\t,xErrorID int\r\n\t,xErrorInfo nvarchar(150)\r\n) \r\nWITH ENCRYPTION AS \r\nBEGIN \r\n\r\n"
 			+ fxfn_XmitPr_branch("IF", 1)
