@@ -170,7 +170,7 @@ namespace SqlServerStandIn
         }
 
         // The comma-separated parts from 'at' up to the first ')' or ';' outside parentheses and
-        // quotes; 'end' is the index just past that character.
+        // quotes; 'end' is the index just past that character (or the end of the text).
         static List<string> Parts(string s, int at, out int end)
         {
             List<string> parts = new List<string>();
@@ -195,7 +195,7 @@ namespace SqlServerStandIn
                         break;
                 }
             }
-            end++;
+            end = Math.Min(end + 1, s.Length);
             return parts;
         }
 
