@@ -11,7 +11,8 @@ namespace dbUpdatePatch
     /// the order below, and within a class by method name with digit runs compared as numbers
     /// (tbu_Upd2 before tbu_Upd10). Each script is sent exactly as its method returns it. A step
     /// that the server refuses is reported with its name and the server's message, and the run
-    /// goes on with the next step.
+    /// goes on with the next step. A probe or statement of a pair that reads @xDomainID gets the
+    /// domain ID as that parameter.
     /// </summary>
     class UpdateRun
     {
@@ -19,13 +20,15 @@ namespace dbUpdatePatch
         private static readonly Regex CreatedObject = new Regex(@"^\s*CREATE\s+(FUNCTION|VIEW|PROCEDURE)\s+(\[dbo\]\.\[\w+\])", RegexOptions.IgnoreCase);
 
         private readonly SqlConnection conn;
+        private readonly string domainID;
         private readonly Action<string> report;
 
         public int Ran, Skipped, Failed;
 
-        public UpdateRun(SqlConnection conn, Action<string> report)
+        public UpdateRun(SqlConnection conn, string domainID, Action<string> report)
         {
             this.conn = conn;
+            this.domainID = domainID;
             this.report = report;
         }
 
@@ -71,15 +74,15 @@ namespace dbUpdatePatch
             string[] pair = script as string[];
             if (pair != null)
             {
-                if (HasRows(pair[0], null) != (stepClass == typeof(sql_SPEC_TBU)))
+                if (HasRows(pair[0], "@xDomainID", domainID) != (stepClass == typeof(sql_SPEC_TBU)))
                     return false;
-                Execute(pair[1]);
+                Execute(pair[1], "@xDomainID", domainID);
                 return true;
             }
             Match created = CreatedObject.Match((string)script);
-            if (created.Success && HasRows("SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(@name)", created.Groups[2].Value))
-                Execute("DROP " + created.Groups[1].Value.ToUpper() + " " + created.Groups[2].Value);
-            Execute((string)script);
+            if (created.Success && HasRows("SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(@name)", "@name", created.Groups[2].Value))
+                Execute("DROP " + created.Groups[1].Value.ToUpper() + " " + created.Groups[2].Value, null, null);
+            Execute((string)script, null, null);
             return true;
         }
 
@@ -91,20 +94,28 @@ namespace dbUpdatePatch
             return string.Join(" ", ex.Errors.Cast<SqlError>().Select(err => err.Message));
         }
 
-        private bool HasRows(string sql, string name)
+        /// <summary>
+        /// The command for a text, with the parameter when the text reads it (the value is sent
+        /// as typed: the server converts it).
+        /// </summary>
+        private SqlCommand Command(string sql, string parameter, string value)
         {
-            using (SqlCommand cmd = new SqlCommand(sql, conn))
-            {
-                if (name != null)
-                    cmd.Parameters.AddWithValue("@name", name);
-                using (SqlDataReader reader = cmd.ExecuteReader())
-                    return reader.HasRows;
-            }
+            SqlCommand cmd = new SqlCommand(sql, conn);
+            if (parameter != null && sql.Contains(parameter))
+                cmd.Parameters.AddWithValue(parameter, value);
+            return cmd;
         }
 
-        private void Execute(string sql)
+        private bool HasRows(string sql, string parameter, string value)
         {
-            using (SqlCommand cmd = new SqlCommand(sql, conn))
+            using (SqlCommand cmd = Command(sql, parameter, value))
+            using (SqlDataReader reader = cmd.ExecuteReader())
+                return reader.HasRows;
+        }
+
+        private void Execute(string sql, string parameter, string value)
+        {
+            using (SqlCommand cmd = Command(sql, parameter, value))
                 cmd.ExecuteNonQuery();
         }
     }

@@ -23,6 +23,8 @@ namespace dbUpdatePatch
             this.txtUser = new System.Windows.Forms.TextBox();
             this.lblPassword = new System.Windows.Forms.Label();
             this.txtPassword = new System.Windows.Forms.TextBox();
+            this.lblDomainID = new System.Windows.Forms.Label();
+            this.txtDomainID = new System.Windows.Forms.TextBox();
             this.btnUpdate = new System.Windows.Forms.Button();
             this.txtLog = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
@@ -80,6 +82,19 @@ namespace dbUpdatePatch
             this.txtPassword.PasswordChar = '*';
             this.txtPassword.Size = new System.Drawing.Size(250, 20);
             // 
+            // lblDomainID
+            // 
+            this.lblDomainID.Location = new System.Drawing.Point(12, 119);
+            this.lblDomainID.Name = "lblDomainID";
+            this.lblDomainID.Size = new System.Drawing.Size(80, 20);
+            this.lblDomainID.Text = "Domain ID:";
+            // 
+            // txtDomainID
+            // 
+            this.txtDomainID.Location = new System.Drawing.Point(100, 116);
+            this.txtDomainID.Name = "txtDomainID";
+            this.txtDomainID.Size = new System.Drawing.Size(250, 20);
+            // 
             // btnUpdate
             // 
             this.btnUpdate.Location = new System.Drawing.Point(370, 10);
@@ -91,12 +106,12 @@ namespace dbUpdatePatch
             // txtLog
             // 
             this.txtLog.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtLog.Location = new System.Drawing.Point(12, 122);
+            this.txtLog.Location = new System.Drawing.Point(12, 148);
             this.txtLog.Multiline = true;
             this.txtLog.Name = "txtLog";
             this.txtLog.ReadOnly = true;
             this.txtLog.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-            this.txtLog.Size = new System.Drawing.Size(660, 330);
+            this.txtLog.Size = new System.Drawing.Size(660, 304);
             this.txtLog.WordWrap = false;
             // 
             // frmMain
@@ -110,6 +125,8 @@ namespace dbUpdatePatch
             this.Controls.Add(this.txtUser);
             this.Controls.Add(this.lblPassword);
             this.Controls.Add(this.txtPassword);
+            this.Controls.Add(this.lblDomainID);
+            this.Controls.Add(this.txtDomainID);
             this.Controls.Add(this.btnUpdate);
             this.Controls.Add(this.txtLog);
             this.Name = "frmMain";
@@ -126,6 +143,8 @@ namespace dbUpdatePatch
         private System.Windows.Forms.TextBox txtUser;
         private System.Windows.Forms.Label lblPassword;
         private System.Windows.Forms.TextBox txtPassword;
+        private System.Windows.Forms.Label lblDomainID;
+        private System.Windows.Forms.TextBox txtDomainID;
         private System.Windows.Forms.Button btnUpdate;
         private System.Windows.Forms.TextBox txtLog;
     }

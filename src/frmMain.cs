@@ -13,6 +13,7 @@ namespace dbUpdatePatch
             txtServer.Text = Settings.Default.Server;
             txtDatabase.Text = Settings.Default.Database;
             txtUser.Text = Settings.Default.UserName;
+            txtDomainID.Text = Settings.Default.DomainID;
         }
 
         private void btnUpdate_Click(object sender, EventArgs e)
@@ -37,7 +38,7 @@ namespace dbUpdatePatch
                         Log("Cannot connect to " + txtServer.Text + ": " + UpdateRun.Message(ex));
                         return;
                     }
-                    UpdateRun run = new UpdateRun(conn, Log);
+                    UpdateRun run = new UpdateRun(conn, txtDomainID.Text, Log);
                     run.Run();
                     Log(string.Format("{0} steps ran, {1} skipped, {2} failed.", run.Ran, run.Skipped, run.Failed));
                 }

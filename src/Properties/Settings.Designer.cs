@@ -1,7 +1,7 @@
 namespace dbUpdatePatch.Properties
 {
     /// <summary>
-    /// The connection values that frmMain shows when it opens (Settings.settings).
+    /// The connection values and domain ID that frmMain shows when it opens (Settings.settings).
     /// </summary>
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
@@ -35,6 +35,14 @@ namespace dbUpdatePatch.Properties
         {
             get { return ((string)(this["UserName"])); }
             set { this["UserName"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        public string DomainID
+        {
+            get { return ((string)(this["DomainID"])); }
+            set { this["DomainID"] = value; }
         }
     }
 }

@@ -2,7 +2,8 @@
 // catalog that a batch changes or reads. It reads each batch by its first statement:
 //   CREATE / DROP of PROCEDURE, FUNCTION, VIEW, TABLE (2714 when it exists, 3701 when it doesn't);
 //   ALTER TABLE t ADD c ... (4902 when t is missing); CREATE ... INDEX i ON t, DROP INDEX i ON t;
-//   every INSERT INTO t (cols) VALUES (...) in the batch; DELETE FROM t [WHERE ...];
+//   every INSERT INTO t (cols) VALUES (...) in the batch (a value may be a parameter, @name);
+//   DELETE FROM t [WHERE ...];
 //   SELECT ... FROM sys.objects | sys.tables | sys.procedures | sys.columns | sys.indexes | a table,
 //   answering the rows that meet a WHERE of equality tests joined by AND (any other WHERE: none).
 // Anything else answers ok and changes nothing. [dbo].[x], dbo.x and x are one name.
@@ -69,7 +70,7 @@ namespace SqlServerStandIn
                 if ((m = Match(sql, @"^ALTER\s+TABLE\s+" + Name + @"(?:\s+WITH\s+(?:NO)?CHECK)?\s+(ADD\s)?")).Success)
                     return Alter(Key(m.Groups[1].Value), m.Groups[2].Success ? sql : null, m.Length);
                 if (Match(sql, @"^INSERT\b").Success)
-                    return Insert(sql);
+                    return Insert(sql, parameters);
                 if ((m = Match(sql, @"^DELETE\s+(?:TOP\s*\(\s*\d+\s*\)\s*)?FROM\s+" + Name + @"(.*)$")).Success)
                     return Delete(m.Groups[1].Value, m.Groups[2].Value, parameters);
                 if ((m = Match(sql, @"^SELECT\b.*?\bFROM\s+" + Name + @"(.*)$")).Success)
@@ -215,7 +216,7 @@ namespace SqlServerStandIn
             return list;
         }
 
-        Result Insert(string sql)
+        Result Insert(string sql, Dictionary<string, string> parameters)
         {
             Regex insert = new Regex(@"INSERT\s+INTO\s+" + Name + @"\s*\(([^)]*)\)\s*VALUES\s*\(", RegexOptions.IgnoreCase);
             Result result = new Result();
@@ -226,7 +227,9 @@ namespace SqlServerStandIn
                 List<string> values = Parts(sql, m.Index + m.Length, out at);
                 Dictionary<string, string> row = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
                 for (int i = 0; i < columns.Length && i < values.Count; i++)
-                    row[columns[i]] = Value(values[i]);
+                    row[columns[i]] = Evaluate(values[i], parameters, result);
+                if (result.Error != 0)
+                    return result;
                 TableRows(Key(m.Groups[1].Value)).Add(row);
             }
             return result;

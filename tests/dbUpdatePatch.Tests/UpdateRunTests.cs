@@ -42,7 +42,7 @@ INSERT INTO dbo.fxtb_Documents_Types (xDocTypeID,xDocTypeName) VALUES (5,N'seede
             using (SqlConnection conn = new SqlConnection(Server.ConnectionString))
             {
                 conn.Open();
-                new UpdateRun(conn, Log.Add).Run();
+                new UpdateRun(conn, "7", Log.Add).Run();
             }
             Printed = Server.Lines();
         }
@@ -102,6 +102,14 @@ INSERT INTO dbo.fxtb_Documents_Types (xDocTypeID,xDocTypeName) VALUES (5,N'seede
             Assert.Equal("sql_NI.ni_Ist347: skipped", Step("sql_NI.ni_Ist347"));
             Assert.False(run.Server.HasRows("SELECT * FROM dbo.fxtb_Agents_Results WHERE xAgentResultID = 2325"));
             Assert.True(run.Server.HasRows("SELECT * FROM dbo.fxtb_Documents_Types WHERE xDocTypeID = 7"));
+        }
+
+        [Fact]
+        public void ReferenceRowsPerDomain_AreInsertedForTheDomainIdGiven()
+        {
+            foreach (string step in new[] { "sql_NI.ni_SpecIst1", "sql_NI.ni_SpecIst2", "sql_NI.ni_SpecIst3" })
+                Assert.Equal(step + ": done", Step(step));
+            Assert.True(run.Server.HasRows("SELECT * FROM dbo.fxtb_Domains_Cfg WHERE xDomainID = 7 AND xConfigID = N'TEMPLATE.NOTIFY.ARF'"));
         }
 
         [Fact]
