@@ -19,7 +19,7 @@ namespace dbUpdatePatch
         /// </summary>
         public static string[] ni_Ist346()
         {
-            string[] q = {
+            string[] sqlIst = {
             "SELECT * FROM dbo.fxtb_Agents_Results WITH (NOLOCK) WHERE xAgentResultID = 2001",
             @"INSERT INTO dbo.fxtb_Agents_Results (xAgentResultID,xResultName,xIsContinue,xAddressTypeID,xDesc,xResultType,xResultContext) VALUES (2001,'289',1,2,'(0121) Insufficient memory. Icanfax does not have enough reserved memory to provide to all configured devices.','ICANFAX_MSG_CLASS','Error class 01xx') 
 INSERT INTO dbo.fxtb_Agents_Results (xAgentResultID,xResultName,xIsContinue,xAddressTypeID,xDesc,xResultType,xResultContext) VALUES (2002,'291',1,2,'(0123) Unable to read [ICANFAX] section in registry.','ICANFAX_MSG_CLASS','Error class 01xx') 
@@ -347,7 +347,7 @@ INSERT INTO dbo.fxtb_Agents_Results (xAgentResultID,xResultName,xIsContinue,xAdd
                         };
             // Callers index the returned array by position, with 0 for the check and 1 for the
             // insert batch, so adding or reordering elements changes what callers run.
-            return q;
+            return sqlIst;
         }
     }
 }
